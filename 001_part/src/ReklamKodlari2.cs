@@ -9,7 +9,7 @@ public class ReklamKodlari2 : MonoBehaviour {
     MySqlConnection Cn2;      MySqlCommand Cmd2;      MySqlDataReader Rs2;
 
     string Sorgu = "Select * From tbl_orgo";
-    string CnString = "Server=203.0.113.10;Database=game_db;User ID=game_user;Pooling=false;Password=<password>";
+    public string CnString = "Server=203.0.113.10;Database=game_db;User ID=game_user;Pooling=false;Password=<password>";
     string baglanti_linki = string.Empty;
 
     GUITexture Reklam;

@@ -7,7 +7,7 @@ public class WebImageDisplay : MonoBehaviour
 {
 
     string Sorgu = "Select * From tbl_orgo";
-    string CnString = "Server=203.0.113.10;Database=game_db;User ID=game_user;Pooling=false;Password=<password>";
+    public string CnString = "Server=203.0.113.10;Database=game_db;User ID=game_user;Pooling=false;Password=<password>";
     string baglanti_linki = string.Empty;
 
     MySqlConnection Cn;

@@ -6,7 +6,7 @@ public class ReklamKodlari : MonoBehaviour {
 	private GUITexture Artalan;
 	private GUITexture reklam;
 	
-	private string url = "http://www.images.example/Resimler/Reklam.jpg";
+	public string url = "http://www.images.example/Resimler/Reklam.jpg";
 	
 	public IEnumerator Start () {
 		WWW www = new WWW (url);

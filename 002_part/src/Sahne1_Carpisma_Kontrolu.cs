@@ -46,7 +46,7 @@ public class Sahne1_Carpisma_Kontrolu : MonoBehaviour
 			OyunTamamlama.SetActive(true);
 			Orgo.SetActive(false);
 			// Saves the unlock of the next level to disk straight away.
-			PlayerPrefs.SetString("WelbenoYazilim.Orgo.Sahne2","Evet");
+			PlayerPrefs.SetString("BelleTra.Orgo.Sahne2","Evet");
 			PlayerPrefs.Save();
 		}
 	}

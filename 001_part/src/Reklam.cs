@@ -1,0 +1,20 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+
+public class Reklam : MonoBehaviour
+{
+    static InterstitialAd interstitial;
+
+    void Start()
+    {
+        interstitial = new InterstitialAd("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX");
+        AdRequest istek = new AdRequest.Builder().Build();
+        interstitial.LoadAd(istek);
+    }
+
+    public static void ShowInterstitial()
+    {
+        if (interstitial != null && interstitial.IsLoaded())
+            interstitial.Show();
+    }
+}
