@@ -158,9 +158,11 @@ namespace UnityEngine
                 if (sonuc is IEnumerator rutin)
                     StartCoroutine(rutin);
             }
-            catch (TargetInvocationException hata)
+            catch (Exception hata)
             {
-                Console.WriteLine(hata.InnerException.GetType().Name + ": " + hata.InnerException.Message);
+                if (hata is TargetInvocationException)
+                    hata = hata.InnerException;
+                Console.WriteLine(hata.GetType().Name + ": " + hata.Message);
             }
         }
     }

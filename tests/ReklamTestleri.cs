@@ -53,6 +53,15 @@ public class ReklamTestleri : OyunTesti
     }
 
     [Fact]
+    public void Reklam_satiri_yokken_hata_yazilir_menu_calisir()
+    {
+        Sorgu("Delete From tbl_orgo");
+        Oynat("AnaMenu", "click BtnNewGame");
+        Assert.Contains("MySqlException", cikti.ToString());
+        Assert.True(Nesne("UIRoot2").activeSelf);
+    }
+
+    [Fact]
     public void Loading_reklam_resmi_sonra_istenen_seviye()
     {
         Environment.SetEnvironmentVariable("AD_IMAGE_URL", resimAdresi);
