@@ -1,5 +1,6 @@
 // The player: plays Unity's part. It loads a scene, runs the frames (FixedUpdate, Update, OnGUI, then
-// the level asked for) and hands what is typed to the scripts: touches, keys, clicks and contacts.
+// OnDestroy and the level asked for) and hands what is typed to the scripts: touches, keys, clicks
+// and contacts.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -54,7 +55,7 @@ public static class Oyuncu
     }
 
     // A message to the scripts of the active objects, in the order the scripts were created.
-    static void Gonder(string mesaj)
+    internal static void Gonder(string mesaj)
     {
         foreach (MonoBehaviour betik in GameObject.sahne.SelectMany(n => n.GetComponents<MonoBehaviour>()).OrderBy(b => b.sira).ToList())
             if (betik.gameObject.activeInHierarchy && GameObject.sahne.Contains(betik.gameObject))

@@ -17,6 +17,7 @@ public static class Sahneler
     {
         if (ad == null || !kurucular.TryGetValue(ad, out Action kur))
             return false;
+        Oyuncu.Gonder("OnDestroy");
         GameObject.sahne.Clear();
         kur();
         return true;

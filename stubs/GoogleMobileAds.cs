@@ -45,6 +45,11 @@ namespace GoogleMobileAds.Api
             Console.WriteLine("Interstitial " + adUnitId);
             AdClosed?.Invoke(this, EventArgs.Empty);
         }
+
+        public void Destroy()
+        {
+            yuklendi = false;
+        }
     }
 
     public class BannerView { }

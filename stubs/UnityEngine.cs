@@ -371,7 +371,7 @@ namespace UnityEngine
         public static Vector3 mousePosition;
         public static KeyCode basilanTus;
 
-        public static bool GetKeyDown(KeyCode key)
+        public static bool GetKey(KeyCode key)
         {
             return key != KeyCode.None && key == basilanTus;
         }

@@ -91,8 +91,8 @@ public class SahneTestleri : OyunTesti
     }
 
     [Theory]
-    [InlineData("Sahne1", "1100 560 Stationary", 150f)]
-    [InlineData("Sahne2", "1050 500 Began", 80f)]
+    [InlineData("Sahne1", "1100 160 Stationary", 150f)]
+    [InlineData("Sahne2", "1100 200 Began", 80f)]
     public void Zipla_tusu_bir_kez_ziplatir_sonraki_carpismadan_sonra(string sahne, string dokunma, float hiz)
     {
         Oynat(sahne, "touch " + dokunma, "frame", "touch " + dokunma, "frame");
@@ -104,7 +104,7 @@ public class SahneTestleri : OyunTesti
     [Fact]
     public void Zipla_tusu_Sahne1de_dokunmanin_basladigi_karede_ziplatmaz()
     {
-        Oynat("Sahne1", "touch 1100 560 Began", "frame", "touch 10 10 Stationary", "frame");
+        Oynat("Sahne1", "touch 1100 160 Began", "frame", "touch 10 10 Stationary", "frame");
         Assert.Equal(0f, Hiz().y);
         Assert.True(ZiplamaKontrolu.canJump);
     }

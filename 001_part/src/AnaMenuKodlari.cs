@@ -186,4 +186,10 @@ public class AnaMenuKodlari : MonoBehaviour
         AdRequest istek = new AdRequest.Builder().Build();
         reklamObjesi.LoadAd(istek);
     }
+
+    void OnDestroy()
+    {
+        if (reklamObjesi != null)
+            reklamObjesi.Destroy();
+    }
 }

@@ -12,6 +12,11 @@ public class Reklam : MonoBehaviour
         interstitial.LoadAd(istek);
     }
 
+    void OnDestroy()
+    {
+        interstitial.Destroy();
+    }
+
     public static void ShowInterstitial()
     {
         if (interstitial != null && interstitial.IsLoaded())

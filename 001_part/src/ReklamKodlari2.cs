@@ -29,16 +29,22 @@ public class ReklamKodlari2 : MonoBehaviour {
         Cn = new MySqlConnection(CnString);
         Cmd = new MySqlCommand(Sorgu, Cn);
         Cn.Open();
-        Rs = Cmd.ExecuteReader();
-        Rs.Read();
-        Reklam = GameObject.Find("Reklam").guiTexture;
-        baglanti_linki = Rs.GetString(2);
+        try
+        {
+            Rs = Cmd.ExecuteReader();
+            Rs.Read();
+            Reklam = GameObject.Find("Reklam").guiTexture;
+            baglanti_linki = Rs.GetString(2);
 
-        www = new WWW(baglanti_linki);
-        StartCoroutine(WaitForAudioClip());
-        TxtGidilecekLink.text = Rs.GetString(3);
-        Rs.Close();
-        Cn.Close();
+            www = new WWW(baglanti_linki);
+            StartCoroutine(WaitForAudioClip());
+            TxtGidilecekLink.text = Rs.GetString(3);
+            Rs.Close();
+        }
+        finally
+        {
+            Cn.Close();
+        }
     }
 
 

@@ -30,15 +30,21 @@ public class WebImageDisplay : MonoBehaviour
         Cn = new MySqlConnection(CnString);
         Cmd = new MySqlCommand(Sorgu, Cn);
         Cn.Open();
-        Rs = Cmd.ExecuteReader();
-        Rs.Read();
-        baglanti_linki = Rs.GetString(2);
-        www = new WWW(baglanti_linki);
-        StartCoroutine(ResimYukle());
-        AnaMenuKodlari.GidilecekLink = Rs.GetString(3);
-        Debug.Log(AnaMenuKodlari.GidilecekLink);
-        Rs.Close();
-        Cn.Close();
+        try
+        {
+            Rs = Cmd.ExecuteReader();
+            Rs.Read();
+            baglanti_linki = Rs.GetString(2);
+            www = new WWW(baglanti_linki);
+            StartCoroutine(ResimYukle());
+            AnaMenuKodlari.GidilecekLink = Rs.GetString(3);
+            Debug.Log(AnaMenuKodlari.GidilecekLink);
+            Rs.Close();
+        }
+        finally
+        {
+            Cn.Close();
+        }
     }
 
     void SayiArtir()
@@ -49,8 +55,14 @@ public class WebImageDisplay : MonoBehaviour
             Cn = new MySqlConnection(CnString);
             Cmd = new MySqlCommand("Update tbl_orgo set toplamziyaret=toplamziyaret+1;", Cn);
             Cn.Open();
-            Cmd.ExecuteNonQuery();
-            Cn.Close();
+            try
+            {
+                Cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                Cn.Close();
+            }
         }
     }
 

@@ -21,7 +21,7 @@ public class KupHareket : MonoBehaviour
 	
 	public void FixedUpdate()
 	{
-		if (Input.GetKeyDown(KeyCode.Escape))
+		if (Input.GetKey(KeyCode.Escape))
 		   	Application.Quit();
 		// Sadece kupun yüzeyinden iterken bi böüme merkezinden itsin diye yapıldı.
 		Vector3 nokta = transform.position;

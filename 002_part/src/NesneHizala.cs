@@ -28,7 +28,7 @@ public class NesneHizala : MonoBehaviour {
 		Rect inset = ziplamaTusu.pixelInset;
 		// GUITexture insets count up from the bottom, so this puts the button dy above the bottom
 		// edge.
-		inset.y = Screen.height - dy - joystickKenar;
+		inset.y = dy;
 		inset.x = Screen.width - dx - joystickKenar;
 		inset.height = joystickKenar;
 		inset.width = joystickKenar;

@@ -31,7 +31,7 @@ public class guijoystick : MonoBehaviour {
 		
 		Rect inset = ziplamaTusu.pixelInset;
 		// The bottom-right offset is measured in bottom-up GUITexture pixel coordinates.
-		inset.y = Screen.height - dy - joystickKenar;
+		inset.y = dy;
 		inset.x = Screen.width - dx - joystickKenar;
 		inset.height = joystickKenar;
 		inset.width = joystickKenar;
