@@ -62,7 +62,7 @@ public class Joystick : MonoBehaviour
 			
 			if (yuzdeSistemiKullanEbat)
 				if (yuzdeEbatYatayMi) {
-				// With percentages, a 15% setting on a 1080 high screen gives a 162 pixel
+				// With percentages, a 15% setting on a 1080 wide screen gives a 162 pixel
 				// joystick.
 				ebat = (int)(Screen.width * joystickEbatYuzde / 100);
 				hareketAlaniYaricap_ = (int)(Screen.width * hareketAlaniYaricapYuzde / 100);
@@ -118,7 +118,7 @@ public class Joystick : MonoBehaviour
 	public void Update()
 	{
 		// Stays false when no touch owns the joystick this frame, which triggers the reset below.
-		bool boolmi = false;
+		bool dokunuluyor = false;
 		
 		foreach (Touch dokunma in Input.touches) {
 			// Only one finger drives the joystick; parmakId -1 means it is free.
@@ -129,7 +129,7 @@ public class Joystick : MonoBehaviour
 						// the test.
 						if (JoystickOlusturulsunMu(new Vector2(dokunma.position.x, Screen.height - dokunma.position.y))) {
 							parmakId = dokunma.fingerId;
-							boolmi = true;
+							dokunuluyor = true;
 							
 							joystickRect = new Rect((dokunma.position.x) - joystickEbatUsage / 2, Screen.height - dokunma.position.y - joystickEbatUsage / 2, joystickEbatUsage, joystickEbatUsage);
 							joystickGorunumRect = joystickRect;
@@ -139,12 +139,12 @@ public class Joystick : MonoBehaviour
 					else if (joystickRect.Contains(new Vector2(dokunma.position.x, Screen.height - dokunma.position.y))) {
 						parmakId = dokunma.fingerId;
 						JoystickKimildat(dokunma.position);
-						boolmi = true;
+						dokunuluyor = true;
 					}
 				}
 			}
 			else if (parmakId == dokunma.fingerId) {
-				boolmi = true;
+				dokunuluyor = true;
 				
 				if (dokunma.phase == TouchPhase.Moved)
 					JoystickKimildat(dokunma.position);
@@ -152,7 +152,7 @@ public class Joystick : MonoBehaviour
 		}
 		
 		// Releasing the finger zeroes the output and recentres the knob.
-		if (!boolmi) {
+		if (!dokunuluyor) {
 			parmakId = -1;
 			sonuc = Vector2.zero;
 			joystickGorunumRect = joystickRect;
@@ -188,8 +188,8 @@ public class Joystick : MonoBehaviour
 		
 		// Clamps to the circle, so each component of sonuc stays within -1 to 1.
 		if (Vector2.Distance(pozisyon, merkezNoktasi) > hareketAlaniYaricapUsage) {
-			Vector2 vector = (pozisyon - merkezNoktasi).normalized;
-			pozisyon = merkezNoktasi + vector * hareketAlaniYaricapUsage;
+			Vector2 yon = (pozisyon - merkezNoktasi).normalized;
+			pozisyon = merkezNoktasi + yon * hareketAlaniYaricapUsage;
 		}
 		
 		joystickGorunumRect.x = pozisyon.x - joystickEbatUsage / 2;
@@ -202,16 +202,15 @@ public class Joystick : MonoBehaviour
 	{
 		// Joystick 0 takes the left half of the screen and 1 the right half; any other id never
 		// spawns.
-		return id == 0 ? (pozisyon.x < Screen.width / 2 ? true : false) : (id == 1 && pozisyon.x > Screen.width / 2 ? true : false);
+		return id == 0 ? pozisyon.x < Screen.width / 2 : id == 1 && pozisyon.x > Screen.width / 2;
 	}
 	
 	public void OnGUI()
 	{
-		float gorunurluk_ = gorunurluk;
 		Color color = GUI.color;
 		// Only this texture takes the fade; alpha goes back to 1 afterwards so other GUI draws
 		// stay opaque.
-		color.a = gorunurluk_;
+		color.a = gorunurluk;
 		GUI.color = color;
 		GUI.DrawTexture(joystickGorunumRect, joystickTexture);
 		color = GUI.color;
