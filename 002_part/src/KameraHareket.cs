@@ -20,8 +20,7 @@ public class KameraHareket : MonoBehaviour
 		// The rig follows the cube, so both rotations pivot around it.
 		transform.position = kupObjesi.position;
 		
-		Vector2 konum = Vector2.zero;
-		konum = joystick.sonuc;
+		Vector2 konum = joystick.sonuc;
 		
 		//Kamerayı y eksenin etrafında çevir
 		transform.Rotate(0, konum.x * -120 * Time.deltaTime, 0);

@@ -28,8 +28,7 @@ public class KupHareket : MonoBehaviour
 		// Pushing at half a unit above the centre makes the cube tip and roll instead of sliding.
 		nokta.y = nokta.y+0.5f;
 		
-		Vector2 konum = Vector2.zero;
-		konum = joystick.sonuc;
+		Vector2 konum = joystick.sonuc;
 		
 		// Moves along the camera rig's axes, so stick up always goes the way the camera faces.
 		rigidbody.AddForceAtPosition(kameraParentObjesi.right * konum.x * gucMiktari, nokta);
