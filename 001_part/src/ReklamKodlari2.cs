@@ -37,7 +37,7 @@ public class ReklamKodlari2 : MonoBehaviour {
             baglanti_linki = Rs.GetString(2);
 
             www = new WWW(baglanti_linki);
-            StartCoroutine(WaitForAudioClip());
+            StartCoroutine(ResimYukle());
             TxtGidilecekLink.text = Rs.GetString(3);
             Rs.Close();
         }
@@ -48,7 +48,7 @@ public class ReklamKodlari2 : MonoBehaviour {
     }
 
 
-    public IEnumerator WaitForAudioClip()
+    public IEnumerator ResimYukle()
     {
         yield return www;
         Reklam.texture = www.texture;
